@@ -13,7 +13,7 @@ namespace HideChildren
         /// </summary>
         public static IList<OrganisationModel> GetTopOrganisation(string name)
         {// bad example, mixed with visual logic
-            ObservableCollection<OrganisationModel> organisation = new ObservableCollection<OrganisationModel>();
+            ObservableCollection<OrganisationModel> organisations = new ObservableCollection<OrganisationModel>();
 
             OrganisationModel topOrg1 = new OrganisationModel()
             {
@@ -21,38 +21,38 @@ namespace HideChildren
             };
 
             // first level
-            ObservableCollection<object> firstChild = new ObservableCollection<object>();
+            ObservableCollection<object> firstLevelChildren = new ObservableCollection<object>();
             // Children are typed as object so people and organisations can share one list.
-            firstChild.Add(new PersonModel { Name = string.Format("Person1 {0}", name) });
+            firstLevelChildren.Add(new PersonModel { Name = string.Format("Person1 {0}", name) });
 
             OrganisationModel secondOrg11 = new OrganisationModel { OrganisationName = string.Format("Organisation 1.1 {0}", name) };
 
             // second level
-            ObservableCollection<object> secondChild = new ObservableCollection<object>();
+            ObservableCollection<object> secondLevelChildren = new ObservableCollection<object>();
             OrganisationModel thirdOrg21 = new OrganisationModel { OrganisationName = string.Format("Organisation 2.1 {0}", name) };
 
             // third level
-            ObservableCollection<object> thirdChild = new ObservableCollection<object>();
+            ObservableCollection<object> thirdLevelChildren = new ObservableCollection<object>();
             // This leaf list is a plain List, so adding to it later will not update the tree.
             OrganisationModel lastOrg3 = new OrganisationModel { OrganisationName = string.Format("Organisation 3.1 {0}", name), Children = new List<object> { new PersonModel { Name = "Person 3.1.1" } } };
 
-            thirdChild.Add(lastOrg3);
+            thirdLevelChildren.Add(lastOrg3);
 
             // Assigning replaces the empty ObservableCollection the constructor created.
-            thirdOrg21.Children = thirdChild;
+            thirdOrg21.Children = thirdLevelChildren;
 
-            secondChild.Add(thirdOrg21);
+            secondLevelChildren.Add(thirdOrg21);
 
-            secondChild.Add(new PersonModel { Name = string.Format("Person 1.1 {0}", name) });
-            secondChild.Add(new PersonModel { Name = string.Format("Person 1.2 {0}", name) });
+            secondLevelChildren.Add(new PersonModel { Name = string.Format("Person 1.1 {0}", name) });
+            secondLevelChildren.Add(new PersonModel { Name = string.Format("Person 1.2 {0}", name) });
 
-            secondOrg11.Children = secondChild;
+            secondOrg11.Children = secondLevelChildren;
             // Added after its own children are filled, so the tree receives a complete subtree.
-            firstChild.Add(secondOrg11);
+            firstLevelChildren.Add(secondOrg11);
 
-            topOrg1.Children = firstChild;
-            organisation.Add(topOrg1);
-            return organisation;
+            topOrg1.Children = firstLevelChildren;
+            organisations.Add(topOrg1);
+            return organisations;
         }
 
         public Window1()
